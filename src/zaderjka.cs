@@ -1,0 +1,16 @@
+using UnityEngine;
+
+/// <summary>
+/// Has no behaviour; attaching it changes nothing.
+/// </summary>
+public class zaderjka : MonoBehaviour
+{
+	void Start()
+	{
+
+	}
+	void Update()
+	{
+		
+	}
+}
