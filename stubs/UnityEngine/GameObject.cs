@@ -80,7 +80,7 @@ namespace UnityEngine
 			}
 			catch (TargetInvocationException e)
 			{
-				Console.Error.WriteLine(e.InnerException);
+				Console.Error.WriteLine(GetType().Name + "." + methodName + ": " + e.InnerException.Message);
 			}
 		}
 	}
