@@ -141,38 +141,24 @@ public class GameTests
 		}
 	}
 
-	[Fact]
-	public void StoneCardPaysEachMinute()
+	[Theory]
+	[InlineData("cartascript", "r")]
+	[InlineData("palccart", "ew")]
+	public void IncomeCardPaysEachMinute(string card, string income)
 	{
 		NewGame();
-		cartascript card = Script<cartascript>();
-		Assert.Null(Example.Play("cartascript.carcpoc"));
-		Assert.Equal(0, peremennnae.camni);
-		Assert.Equal(50, card.obxiq);
-		Assert.Equal(150, card.cena);
-		Assert.False(Shown("cartascript.Batton"));
-
-		Example.Play("wait 60");
-		Assert.Equal(50, peremennnae.camni);
-		Assert.NotNull(Example.Play("cartascript.carcpoc"));
-	}
-
-	[Fact]
-	public void StickCardPaysEachMinute()
-	{
-		NewGame();
-		palccart card = Script<palccart>();
-		peremennnae.palki = 100;
+		peremennnae.palki = 100; // a new game has 100 stones
 		Example.Play("wait 0.02");
-		Assert.Null(Example.Play("palccart.carcpoc"));
-		Assert.Equal(0, peremennnae.palki);
-		Assert.Equal(50, card.obxiq);
-		Assert.Equal(150, card.cena);
-		Assert.False(Shown("palccart.Batton"));
+		Func<float> held = card == "cartascript" ? () => peremennnae.camni : () => peremennnae.palki;
+		Assert.Null(Example.Play(card + ".carcpoc"));
+		Assert.Equal(0, held());
+		Assert.Equal("50", Example.objects[card + "." + income].GetComponent<Text>().text);
+		Assert.Equal("150", Example.objects[card + ".e1"].GetComponent<Text>().text);
+		Assert.False(Shown(card + ".Batton"));
 
 		Example.Play("wait 60");
-		Assert.Equal(50, peremennnae.palki);
-		Assert.NotNull(Example.Play("palccart.carcpoc"));
+		Assert.Equal(50, held());
+		Assert.NotNull(Example.Play(card + ".carcpoc"));
 	}
 
 	[Fact]
