@@ -67,13 +67,14 @@ public static class Example
 	// Plays one typed line; says why when it can't be played.
 	public static string Play(string line)
 	{
-		string[] words = line.Trim().Split(' ');
+		line = line.Trim();
+		string[] words = line.Split(' ');
 		if (words[0] == "wait" && words.Length == 2 && float.TryParse(words[1], NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds))
 		{
 			Wait(seconds);
 			return null;
 		}
-		string[] handler = Array.Find(handlers, h => h.Split(' ')[0] == line.Trim())?.Split(' ');
+		string[] handler = Array.Find(handlers, h => h.Split(' ')[0] == line)?.Split(' ');
 		if (handler == null)
 			return "unknown: " + line;
 		if (handler.Length == 2 && !objects[handler[1]].activeSelf)

@@ -38,16 +38,12 @@ namespace UnityEngine
 		{
 			return (T)components.Find(c => c is T);
 		}
-		public List<MonoBehaviour> scripts()
-		{
-			return components.FindAll(c => c is MonoBehaviour).ConvertAll(c => (MonoBehaviour)c);
-		}
 		// Calls the method of that name on every script of the object.
 		public void SendMessage(string methodName)
 		{
-			foreach (MonoBehaviour script in scripts())
+			foreach (Component component in components)
 			{
-				script.Call(methodName);
+				(component as MonoBehaviour)?.Call(methodName);
 			}
 		}
 	}
