@@ -91,8 +91,9 @@ public static class Example
 		List<string> shown = new List<string>();
 		foreach (GameObject o in GameObject.all)
 		{
-			if (o.GetComponent<Text>() != null)
-				lines.Add(o.name + ": " + o.GetComponent<Text>().text);
+			Text text = o.GetComponent<Text>();
+			if (text != null)
+				lines.Add(o.name + ": " + text.text);
 			else if (o.name.Contains('.') && o.activeSelf)
 				shown.Add(o.name);
 		}

@@ -32,8 +32,9 @@ namespace UnityEngine.SceneManagement
 			Time.deltaTime = 0.02f;
 			frames++;
 			time = frames * 0.02;
-			List<(MonoBehaviour script, string methodName, double due)> due = invokes.FindAll(v => v.due <= time + 1e-6);
-			invokes.RemoveAll(v => v.due <= time + 1e-6);
+			Predicate<(MonoBehaviour script, string methodName, double due)> isDue = v => v.due <= time + 1e-6;
+			List<(MonoBehaviour script, string methodName, double due)> due = invokes.FindAll(isDue);
+			invokes.RemoveAll(isDue);
 			due.Sort((a, b) => a.due.CompareTo(b.due));
 			foreach (var v in due)
 			{
