@@ -127,11 +127,36 @@ public class cartascript : MonoBehaviour
 	}
 	void Start()
 	{
-	
+		obxiq = PlayerPrefs.GetFloat("cartaobxiq", obxiq); //загрузка
+		cena = PlayerPrefs.GetFloat("cartacena", cena);
+		cena1 = PlayerPrefs.GetFloat("cartacena1", cena1);
+		cena2 = PlayerPrefs.GetFloat("cartacena2", cena2);
+		cena3 = PlayerPrefs.GetFloat("cartacena3", cena3);
+		plismonei = PlayerPrefs.GetFloat("cartaplismonei", plismonei);
+		plismonei1 = PlayerPrefs.GetFloat("cartaplismonei1", plismonei1);
+		plismonei2 = PlayerPrefs.GetFloat("cartaplismonei2", plismonei2);
+		plismonei3 = PlayerPrefs.GetFloat("cartaplismonei3", plismonei3);
+		LVL = PlayerPrefs.GetFloat("cartaLVL", LVL);
+		LVL1 = PlayerPrefs.GetFloat("cartaLVL1", LVL1);
+		LVL2 = PlayerPrefs.GetFloat("cartaLVL2", LVL2);
+		LVL3 = PlayerPrefs.GetFloat("cartaLVL3", LVL3);
 	}
 
 	void Update()
 	{
+		PlayerPrefs.SetFloat("cartaobxiq", obxiq); // сохранение
+		PlayerPrefs.SetFloat("cartacena", cena);
+		PlayerPrefs.SetFloat("cartacena1", cena1);
+		PlayerPrefs.SetFloat("cartacena2", cena2);
+		PlayerPrefs.SetFloat("cartacena3", cena3);
+		PlayerPrefs.SetFloat("cartaplismonei", plismonei);
+		PlayerPrefs.SetFloat("cartaplismonei1", plismonei1);
+		PlayerPrefs.SetFloat("cartaplismonei2", plismonei2);
+		PlayerPrefs.SetFloat("cartaplismonei3", plismonei3);
+		PlayerPrefs.SetFloat("cartaLVL", LVL);
+		PlayerPrefs.SetFloat("cartaLVL1", LVL1);
+		PlayerPrefs.SetFloat("cartaLVL2", LVL2);
+		PlayerPrefs.SetFloat("cartaLVL3", LVL3);
 		//Тут просходит само условие и пополнение счёта
 		if (wwer >= 1)
 		{

@@ -125,10 +125,36 @@ public class palccart : MonoBehaviour
 	}
 	void Start()
 	{
+		obxiq = PlayerPrefs.GetFloat("palcobxiq", obxiq); //загрузка
+		cena = PlayerPrefs.GetFloat("palccena", cena);
+		cena1 = PlayerPrefs.GetFloat("palccena1", cena1);
+		cena2 = PlayerPrefs.GetFloat("palccena2", cena2);
+		cena3 = PlayerPrefs.GetFloat("palccena3", cena3);
+		plismonei = PlayerPrefs.GetFloat("palcplismonei", plismonei);
+		plismonei1 = PlayerPrefs.GetFloat("palcplismonei1", plismonei1);
+		plismonei2 = PlayerPrefs.GetFloat("palcplismonei2", plismonei2);
+		plismonei3 = PlayerPrefs.GetFloat("palcplismonei3", plismonei3);
+		LVL = PlayerPrefs.GetFloat("palcLVL", LVL);
+		LVL1 = PlayerPrefs.GetFloat("palcLVL1", LVL1);
+		LVL2 = PlayerPrefs.GetFloat("palcLVL2", LVL2);
+		LVL3 = PlayerPrefs.GetFloat("palcLVL3", LVL3);
 	}
 
 	void Update()
 	{
+		PlayerPrefs.SetFloat("palcobxiq", obxiq); // сохранение
+		PlayerPrefs.SetFloat("palccena", cena);
+		PlayerPrefs.SetFloat("palccena1", cena1);
+		PlayerPrefs.SetFloat("palccena2", cena2);
+		PlayerPrefs.SetFloat("palccena3", cena3);
+		PlayerPrefs.SetFloat("palcplismonei", plismonei);
+		PlayerPrefs.SetFloat("palcplismonei1", plismonei1);
+		PlayerPrefs.SetFloat("palcplismonei2", plismonei2);
+		PlayerPrefs.SetFloat("palcplismonei3", plismonei3);
+		PlayerPrefs.SetFloat("palcLVL", LVL);
+		PlayerPrefs.SetFloat("palcLVL1", LVL1);
+		PlayerPrefs.SetFloat("palcLVL2", LVL2);
+		PlayerPrefs.SetFloat("palcLVL3", LVL3);
 		// wwer begins at 1, so one payout comes on the first frame, then one each minute when the
 		// Invoke fires.
 		if (wwer >= 1)

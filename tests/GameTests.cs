@@ -217,17 +217,21 @@ public class GameTests
 		Assert.Equal(100, peremennnae.energia);
 		Assert.Equal(1, clikcscript.plispalk);
 
-		peremennnae.palki = 600;
+		peremennnae.palki = 700;
 		Example.Play("wait 0.02");
 		Example.Play("procachka.procahf");
 		Example.Play("energibaf.prokaxrf");
+		Example.Play("palccart.carcpoc");
 		Example.Play("cartascript.carcpoc");
 		Example.Play("clikcscript.Cliccbatton");
 		PlayerPrefs.Save();
 
+		// The cards' income is paid again on the first frame.
 		Example.Load(prefs);
-		Assert.Equal(52, peremennnae.palki);
-		Assert.Equal(0, peremennnae.camni);
+		Assert.Equal(52 + 50, peremennnae.palki);
+		Assert.Equal(50, peremennnae.camni);
+		Assert.Equal(150, Script<palccart>().cena);
+		Assert.Equal(150, Script<cartascript>().cena);
 		Assert.Equal(99, peremennnae.energia);
 		Assert.Equal(2, clikcscript.plispalk);
 		Assert.Equal(2, procachka.LVLtpo);

@@ -24,10 +24,10 @@ namespace UnityEngine
 				}
 			}
 		}
-		// 0 when the key is missing.
-		public static float GetFloat(string key)
+		// defaultValue, 0 unless given, when the key is missing.
+		public static float GetFloat(string key, float defaultValue = 0)
 		{
-			return values.GetValueOrDefault(key);
+			return values.GetValueOrDefault(key, defaultValue);
 		}
 		public static void SetFloat(string key, float value)
 		{
