@@ -22,6 +22,7 @@ public class procachka : MonoBehaviour
 	{
 		// A fresh save loads 0 here; peremennnae sets it to 1 on the first frame.
 		LVLtpo = PlayerPrefs.GetFloat("Lvlto1");
+		minpalc = PlayerPrefs.GetFloat("minpalc1", minpalc);
 	}
 	public void tyda()
 	{
@@ -45,6 +46,7 @@ public class procachka : MonoBehaviour
 	void Update()
 	{
 		PlayerPrefs.SetFloat("Lvlto1", LVLtpo);
+		PlayerPrefs.SetFloat("minpalc1", minpalc);
 		if (peremennnae.palki < minpalc) //Кнопка и стоимость
 		{
 			Battoncach.SetActive(false);

@@ -235,6 +235,7 @@ public class GameTests
 		Assert.Equal(99, peremennnae.energia);
 		Assert.Equal(2, clikcscript.plispalk);
 		Assert.Equal(2, procachka.LVLtpo);
+		Assert.Equal(200, Script<procachka>().minpalc);
 		Assert.Equal(200, energibaf.maxenerg);
 	}
 }
