@@ -190,7 +190,8 @@ Ni.SetActive(false);
 
 		}
 		//Давай ограничим цену
-		if (t1 <= 0)
+		// Under 0.005 the rate would round to no text at all, which float.Parse can't read.
+		if (t1 < 0.005f)
 		{
 			t1 = 0.5f;
 		}
