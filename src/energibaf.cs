@@ -80,7 +80,7 @@ public class energibaf : MonoBehaviour
 		{
 			BAtton.SetActive(false);
 		}
-		if (peremennnae.palki >= 100)
+		if (peremennnae.palki >= 100 && peremennnae.golod < 0.65f)
 		{
 			BAtton.SetActive(true);
 		}
