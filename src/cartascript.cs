@@ -92,7 +92,7 @@ public class cartascript : MonoBehaviour
 
 		peremennnae.camni -= cena1;
 		obxiq += plismonei1;
-		LVL++;
+		LVL1++;
 		cena1 += pliscena1;
 		plismonei1 += yvelstoim1;
 	}
@@ -101,7 +101,7 @@ public class cartascript : MonoBehaviour
 
 		peremennnae.camni -= cena2;
 		obxiq += plismonei2;
-		LVL++;
+		LVL2++;
 		cena2 += pliscena2;
 		plismonei2 += yvelstoim2;
 	}
@@ -110,7 +110,7 @@ public class cartascript : MonoBehaviour
 
 		peremennnae.camni -= cena3;
 		obxiq += plismonei3;
-		LVL++;
+		LVL3++;
 		cena3 += pliscena3;
 		plismonei3 += yvelstoim3;
 	}

@@ -93,7 +93,7 @@ public class palccart : MonoBehaviour
 
 		peremennnae.palki -= cena1;
 		obxiq += plismonei1;
-		LVL++;
+		LVL1++;
 		cena1 += pliscena1;
 		plismonei1 += yvelstoim1;
 	}
@@ -102,7 +102,7 @@ public class palccart : MonoBehaviour
 
 		peremennnae.palki -= cena2;
 		obxiq += plismonei2;
-		LVL++;
+		LVL2++;
 		cena2 += pliscena2;
 		plismonei2 += yvelstoim2;
 	}
@@ -111,7 +111,7 @@ public class palccart : MonoBehaviour
 
 		peremennnae.palki -= cena3;
 		obxiq += plismonei3;
-		LVL++;
+		LVL3++;
 		cena3 += pliscena3;
 		plismonei3 += yvelstoim3;
 	}
