@@ -16,7 +16,8 @@ public class energibaf : MonoBehaviour
 
 	void Start()
 	{
-		// With no saved value these load 0, leaving the refill capped at zero energy.
+		// With no saved value these load 0; peremennnae sets both to 100 on the first frames of a
+		// new game.
 		maxenerg = PlayerPrefs.GetFloat("max1");
 		peremennnae.energia = PlayerPrefs.GetFloat("Energ3"); //Загрузка полоски энергии
 	}
