@@ -23,7 +23,6 @@ public class borja_now : MonoBehaviour
 	private float t1;
 
 	public float i;
-	private float s;
 	public float s1;
 	public float Kk;
 	public float Lk;
@@ -32,17 +31,12 @@ public class borja_now : MonoBehaviour
 
 	public GameObject b;
 	public GameObject c;
-	private float plis;
-	private float plis1;
 
     
     private void Start()
     {
         // The integer overload returns 1 to 8, so the starting rate is 1.1 to 1.8.
-        float ttytyg = Random.Range(1, 9);
-		ttytyg = ttytyg / 10;
-		ttytyg = ttytyg +1;
-		t1 = ttytyg;
+		t1 = Random.Range(1, 9) / 10f + 1;
 		rand();
 	}
 	public void birja_Ex()
@@ -81,38 +75,22 @@ public class borja_now : MonoBehaviour
 	{
 		// Buying sticks divides by the rate, rounded to two decimals through a string; at dox 1.5
 		// one stone gives 0.67 sticks.
-		plis = 1 / dox;
-		string wfr = plis.ToString("#.##");
-		plis1 = float.Parse(wfr);
-
-		peremennnae.palki += plis1;
+		peremennnae.palki += float.Parse((1 / dox).ToString("#.##"));
 		peremennnae.camni -= 1;
 	}
 	public void Bat_Kk_10()
 	{
-		plis = 10 / dox;
-		string wfr = plis.ToString("#.##");
-		plis1 = float.Parse(wfr);
-
-		peremennnae.palki += plis1;
+		peremennnae.palki += float.Parse((10 / dox).ToString("#.##"));
 		peremennnae.camni -= 10;
 	}
 	public void Bat_Kk_1000()
 	{
-		plis = 1000 / dox;
-		string wfr = plis.ToString("#.##");
-		plis1 = float.Parse(wfr);
-
-		peremennnae.palki += plis1;
+		peremennnae.palki += float.Parse((1000 / dox).ToString("#.##"));
 		peremennnae.camni -= 1000;
 	}
 	public void Bat_Kk_10000()
 	{
-		plis = 10000 / dox;
-		string wfr = plis.ToString("#.##");
-		plis1 = float.Parse(wfr);
-
-		peremennnae.palki += plis1;
+		peremennnae.palki += float.Parse((10000 / dox).ToString("#.##"));
 		peremennnae.camni -= 10000;
 	}
 
@@ -120,11 +98,9 @@ public class borja_now : MonoBehaviour
 	public void rand()
 	{
 		// The integer overload returns 0, 1 or 2: 0 drifts the rate down, 2 up, 1 holds it.
-		float d = Random.Range(0, 3); // Выбор цифр
-		i = d; //записать итоговое значение в переменную
+		i = Random.Range(0, 3); // Выбор цифр
 		// The mode is kept for 20 to 119 seconds before being redrawn.
-		float s = Random.Range(20, 120); //случайное время (переменная таймера)
-		f = s; // просто записываем итоговое значение 
+		f = Random.Range(20, 120); //случайное время (переменная таймера)
 	}
 
 	void Update()
@@ -148,16 +124,14 @@ public class borja_now : MonoBehaviour
 
 			// A new threshold is drawn every frame, so a step fires once the counter passes
 			// whichever value of 5 to 49 is drawn that frame.
-			int r = Random.Range(5, 50); //случайное время минус
-			this.r = r;
-            if (d>=this.r)
+			r = Random.Range(5, 50); //случайное время минус
+			if (d >= r)
 			{
 				float h1 = Random.Range(0f, 1.5f); // случайные значнения 
-				int h = Random.Range(5, 90); // случаное время
-				this.h = h;
+				h = Random.Range(5, 90); // случаное время
 				// Dividing the float field gives 0.05 to 0.89; with h1 added a downward step can
 				// reach about 2.39.
-				j = this.h / 100;  // Создаётся случайное значение минуса
+				j = h / 100;  // Создаётся случайное значение минуса
 				j = j + h1; // плюсуем с рнадомным значнением
 				t1 -= j; //обновляем курс
 				d = 0;	   // телепортируем счётчик в 0
@@ -170,23 +144,15 @@ Ni.SetActive(false);
 			Yv.SetActive(true);
 			d1 += Time.deltaTime;
 
-			int r1 = Random.Range(5, 50);
-			this.r1 = r1;
-			if (d1 >= this.r1)
+			r1 = Random.Range(5, 50);
+			if (d1 >= r1)
 			{
-				int h1 = Random.Range(5, 90);
-				this.h1 = h1;
+				h1 = Random.Range(5, 90);
 				// Upward steps use only 0.05 to 0.89, so rises are smaller than falls.
-				j1 = this.h1 / 100;
+				j1 = h1 / 100;
 				t1 = t1 + j1;
 				d1 = 0;
 			}
-
-		}
-		if (i == 1)
-		{
-
-			t1 = t1;
 
 		}
 		//Давай ограничим цену
@@ -204,6 +170,6 @@ Ni.SetActive(false);
 		string tf = t1.ToString("#.##");
 		// Parsing the rounded text means trades use exactly the displayed price.
 		dox = float.Parse(tf);
-		q.text = tf.ToString();
+		q.text = tf;
 	}
 }
