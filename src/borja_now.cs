@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Drives the stick-to-stone rate t1 by random drift and executes trades at the rounded rate dox.
+/// Drives the stick-to-stone rate by random drift and executes trades at the rounded rate dox.
 /// </summary>
 public class borja_now : MonoBehaviour
 {
@@ -20,7 +20,7 @@ public class borja_now : MonoBehaviour
 	public float d; //время для минуса
 	public float d1; //время для плюса
 	public float f; //счётчик тайминга
-	private float t1;
+	private float rate;
 
 	public float i;
 	public float s1;
@@ -36,7 +36,7 @@ public class borja_now : MonoBehaviour
     private void Start()
     {
         // The integer overload returns 1 to 8, so the starting rate is 1.1 to 1.8.
-		t1 = Random.Range(1, 9) / 10f + 1;
+		rate = Random.Range(1, 9) / 10f + 1;
 		rand();
 	}
 	public void birja_Ex()
@@ -127,13 +127,13 @@ public class borja_now : MonoBehaviour
 			r = Random.Range(5, 50); //случайное время минус
 			if (d >= r)
 			{
-				float h1 = Random.Range(0f, 1.5f); // случайные значнения 
+				float extra = Random.Range(0f, 1.5f); // случайные значнения 
 				h = Random.Range(5, 90); // случаное время
-				// Dividing the float field gives 0.05 to 0.89; with h1 added a downward step can
+				// Dividing the float field gives 0.05 to 0.89; with extra added a downward step can
 				// reach about 2.39.
 				j = h / 100;  // Создаётся случайное значение минуса
-				j = j + h1; // плюсуем с рнадомным значнением
-				t1 -= j; //обновляем курс
+				j = j + extra; // плюсуем с рнадомным значнением
+				rate -= j; //обновляем курс
 				d = 0;	   // телепортируем счётчик в 0
 			}
 
@@ -150,26 +150,26 @@ Ni.SetActive(false);
 				h1 = Random.Range(5, 90);
 				// Upward steps use only 0.05 to 0.89, so rises are smaller than falls.
 				j1 = h1 / 100;
-				t1 = t1 + j1;
+				rate = rate + j1;
 				d1 = 0;
 			}
 
 		}
 		//Давай ограничим цену
 		// Under 0.005 the rate would round to no text at all, which float.Parse can't read.
-		if (t1 < 0.005f)
+		if (rate < 0.005f)
 		{
-			t1 = 0.5f;
+			rate = 0.5f;
 		}
-		if (t1 >= 50)
+		if (rate >= 50)
 		{
-			t1 = 25.6f;
+			rate = 25.6f;
 		}
 
 		//Вывод цены в текст на экран
-		string tf = t1.ToString("#.##");
+		string text = rate.ToString("#.##");
 		// Parsing the rounded text means trades use exactly the displayed price.
-		dox = float.Parse(tf);
-		q.text = tf;
+		dox = float.Parse(text);
+		q.text = text;
 	}
 }

@@ -8,7 +8,7 @@ using UnityEngine.UI;
 /// </summary>
 public class golod : MonoBehaviour
 {
-	private Image wer;
+	private Image bar;
 	public float maxgolog;
 	public float erer = 1;//opredelyaem max golod` i tekushe` potrebleniye yedyi
 	public float golodd12;
@@ -19,7 +19,7 @@ public class golod : MonoBehaviour
 	{
 		golodd12 = peremennnae.golod; //golod` v skript peremennaya
 
-		wer = GetComponent<Image>();//prosto shkala
+		bar = GetComponent<Image>();//prosto shkala
 
 	}
 	public void Time()
@@ -55,7 +55,7 @@ public class golod : MonoBehaviour
 			erer = 0;
 		}
 		// maxgolog must be nonzero; hunger runs 0 to 1, so 1 fills the bar exactly.
-		wer.fillAmount = golodd12 / maxgolog;
+		bar.fillAmount = golodd12 / maxgolog;
 
 
 	}

@@ -13,7 +13,7 @@ public class peremennnae : MonoBehaviour
 	public Text w;
 	public Text r;
 	public Text t;
-    private float hh;//проверка для первоначальной настройки первого входа
+    private float setUp;//проверка для первоначальной настройки первого входа
 	public float start1;
 	void Start()
 	{
@@ -25,16 +25,16 @@ public class peremennnae : MonoBehaviour
 		palki = PlayerPrefs.GetFloat("Palcr3");
 		start1 = PlayerPrefs.GetFloat("start1122");
 		
-		// hh is never loaded before this check, so it is always 0 here and hunger is always set to
-		// 1 at start.
-		if (hh == 0)//полние унификативы хх=0 Едим мы провекру
+		// setUp is never loaded before this check, so it is always 0 here and hunger is always set
+		// to 1 at start.
+		if (setUp == 0)//полние унификативы хх=0 Едим мы провекру
 		{
 			golod = 1;
 	
-			hh = 1;//меняем значение на 1 после настройки худов
-			PlayerPrefs.SetFloat("hhh", hh); // сохраняем
+			setUp = 1;//меняем значение на 1 после настройки худов
+			PlayerPrefs.SetFloat("hhh", setUp); // сохраняем
 		}
-		hh = PlayerPrefs.GetFloat("hhh"); // выгружаем при заходе
+		setUp = PlayerPrefs.GetFloat("hhh"); // выгружаем при заходе
 	}
     private void Update()
     {
